@@ -335,16 +335,19 @@ namespace WheelingSystemsChecker
 			// 
 			this.rmiCaricaFileColonnare.Name = "rmiCaricaFileColonnare";
 			this.rmiCaricaFileColonnare.Text = "Load columnar file...";
+			this.rmiCaricaFileColonnare.Click += new System.EventHandler(this.rmiApriSistema_Click);
 			// 
 			// rmiSalvaColonneScoperteSuFileColonnare
 			// 
 			this.rmiSalvaColonneScoperteSuFileColonnare.Name = "rmiSalvaColonneScoperteSuFileColonnare";
 			this.rmiSalvaColonneScoperteSuFileColonnare.Text = "Save uncovered blocks to columnar file";
+			this.rmiSalvaColonneScoperteSuFileColonnare.Click += new System.EventHandler(this.rmiSalvaColonneScoperteSuFileColonnare_Click);
 			// 
 			// rmiSalvaColonneScoperteSuFileColonnareConNome
 			// 
 			this.rmiSalvaColonneScoperteSuFileColonnareConNome.Name = "rmiSalvaColonneScoperteSuFileColonnareConNome";
 			this.rmiSalvaColonneScoperteSuFileColonnareConNome.Text = "Save uncovered blocks to columnar file as...";
+			this.rmiSalvaColonneScoperteSuFileColonnareConNome.Click += new System.EventHandler(this.rmiSalvaColonneScoperteSuFileColonnareConNome_Click);
 			// 
 			// radMenuSeparatorItem2
 			// 

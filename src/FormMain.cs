@@ -61,6 +61,7 @@ namespace WheelingSystemsChecker
 		const string PAUSED = "paused...";
 		const string CANCELLED = "Cancelled...";
 		const string SYSTEM_FILTERS = "Wheeling Systems Checker file (*.txt,*.wws)|*.txt;*.wws|Wheeling Systems Checker text file (*.txt)|*.txt|Wheeling Systems Checker system file (*.wws)|*.wws|All files|*.*";
+		const string TEXT_FILTER = "Wheeling Systems Checker text file (*.txt)|*.txt";
 		const string SAVE_SYSTEM_QUESTION = "Do you want to save system changes?";
 		const string BLOCK_INCONSISTENT_WITH_K = "Block {0} is inconsistent with k.";
 		const string BLOCK_INCONSISTENT_WITH_V = "Block {0} is inconsistent with v.";
@@ -75,6 +76,7 @@ namespace WheelingSystemsChecker
         const string TOO_MUCH_MEMORY_REQUIRED = "Sorry, this task requires too much memory to run properly.";
 
         string _filename;
+        string _uncoveredBlocksFilename;
         bool _sistemaSalvato;
         CancellationTokenSource _cts;
 		int _baseBlock32;
@@ -2981,6 +2983,32 @@ namespace WheelingSystemsChecker
 				Filename = svfSaveSystem.FileName;
 				SalvaSistema(svfSaveSystem.FileName);
 			}
+		}
+		private void rmiSalvaColonneScoperteSuFileColonnare_Click(object sender, EventArgs e)
+		{
+			SalvaColonneScoperte(_uncoveredBlocksFilename);
+		}
+		private void rmiSalvaColonneScoperteSuFileColonnareConNome_Click(object sender, EventArgs e)
+		{
+			SalvaColonneScoperte(null);
+		}
+		private void SalvaColonneScoperte(string filename)
+		{
+			long[] uncoveredBlocks = Vktm.V <= 31 ? UncoveredBlocks32?.Select(i => (long)i).ToArray() : UncoveredBlocks64;
+			if (uncoveredBlocks == null || uncoveredBlocks.Length == 0)
+			{
+				MessageBox.Show(NO_UNCOVERED_BLOCKS_FOUND_IN_MEMORY, MESSAGE_BOX_WARNING_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+				return;
+			}
+			if (string.IsNullOrEmpty(filename))
+			{
+				svfSaveSystem.FileName = _uncoveredBlocksFilename;
+				svfSaveSystem.Filter = TEXT_FILTER;
+				if (svfSaveSystem.ShowDialog() != DialogResult.OK)
+					return;
+				filename = _uncoveredBlocksFilename = svfSaveSystem.FileName;
+			}
+			File.WriteAllText(filename, Helper.BlocksInString(uncoveredBlocks).ToString());
 		}
         private void SalvaSistema(string filename)
         {

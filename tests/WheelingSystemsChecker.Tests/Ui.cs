@@ -108,7 +108,10 @@ namespace WheelingSystemsChecker.Tests
 
 		public static T Get<T>(object owner, string name)
 		{
-			return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+			var type = owner.GetType();
+			while (type.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance) == null)
+				type = type.BaseType;
+			return (T)type.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
 		}
 
 		/// <summary>The message box that is open now, with its text, or null.</summary>
