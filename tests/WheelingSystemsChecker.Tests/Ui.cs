@@ -230,6 +230,12 @@ namespace WheelingSystemsChecker.Tests
 			Post(() => Get<RadButton>(form, button).PerformClick());
 		}
 
+		/// <summary>Brings a page of the window's page view to the front, as a click on its tab does.</summary>
+		public static void Page(FormMain form, string page)
+		{
+			Run(() => Get<RadPageView>(form, "rpvMain").SelectedPage = Get<RadPageViewPage>(form, page));
+		}
+
 		public static string Text(FormMain form, string control)
 		{
 			return Run(() => Get<Control>(form, control).Text);
