@@ -2969,6 +2969,8 @@ namespace WheelingSystemsChecker
 		private void rmiPreferences_Click(object sender, EventArgs e)
 		{
             FrmPreferences.ShowDialog();
+            // Mono leaves this window disabled when a modal window is hidden instead of closed.
+            this.Enabled = true;
 		}
 		private void rmiSalvaSistema_Click(object sender, EventArgs e)
 		{

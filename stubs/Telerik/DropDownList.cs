@@ -61,11 +61,14 @@ namespace Telerik.WinControls.UI
 				combo.Items[index] = item;
 		}
 
+		/// <summary>A list that cannot be typed in shows its first item as soon as it has one.</summary>
 		protected override void InsertItem(int index, RadListDataItem item)
 		{
 			base.InsertItem(index, item);
 			item.Owner = this;
 			combo.Items.Insert(index, item);
+			if (combo.SelectedIndex < 0 && combo.DropDownStyle == ComboBoxStyle.DropDownList)
+				combo.SelectedIndex = 0;
 		}
 
 		protected override void SetItem(int index, RadListDataItem item)
@@ -263,8 +266,6 @@ namespace Telerik.WinControls.UI
 				item.Value = Member(row, valueMember);
 				items.Add(item);
 			}
-			if (items.Count > 0)
-				combo.SelectedIndex = 0;
 		}
 
 		private static object Member(object row, string member)

@@ -20,6 +20,8 @@ namespace WheelingSystemsChecker.Tests
 	{
 		static readonly Control Marshal;
 		public static readonly string Home = Path.Combine(Path.GetTempPath(), "wsc-tests-" + Guid.NewGuid().ToString("N"));
+		/// <summary>What the window's own code threw on the UI thread.</summary>
+		public static readonly System.Collections.Generic.List<Exception> Errors = new System.Collections.Generic.List<Exception>();
 		public static readonly string NotepadOutput = Path.Combine(Home, "notepad.txt");
 
 		static Ui()
@@ -32,6 +34,7 @@ namespace WheelingSystemsChecker.Tests
 			Control marshal = null;
 			var thread = new Thread(() =>
 			{
+				Application.ThreadException += (sender, e) => Errors.Add(e.Exception);
 				Application.EnableVisualStyles();
 				Application.SetCompatibleTextRenderingDefault(false);
 				marshal = new Control();
@@ -68,7 +71,7 @@ namespace WheelingSystemsChecker.Tests
 			while (!Run(condition))
 			{
 				if (DateTime.Now > end)
-					throw new TimeoutException("the window never showed what the test waits for at line " + line);
+					throw new TimeoutException("the window never showed what the test waits for at line " + line + string.Concat(Errors.Select(e => "\n" + e)));
 				Thread.Sleep(50);
 			}
 		}
@@ -207,7 +210,7 @@ namespace WheelingSystemsChecker.Tests
 		}
 
 		/// <summary>Clicks a menu item of the window.</summary>
-		public static void Menu(FormMain form, string item)
+		public static void Menu(Form form, string item)
 		{
 			Post(() =>
 			{
