@@ -13,7 +13,7 @@ namespace WheelingSystemsChecker
 		{
 			this.InitializeComponent();
 			this.lblProgramName.Text = Application.ProductName;
-			this.lblVersion.Text = "Version " + Application.ProductVersion;
+			this.lblVersion.Text = "Version " + typeof(FormAbout).Assembly.GetName().Version;
 		}
 
 		private void btnOk_Click(object sender, EventArgs e)

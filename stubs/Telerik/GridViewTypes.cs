@@ -289,19 +289,9 @@ namespace Telerik.WinControls.UI
 		IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
 	}
 
-	public class GridViewSelectedRowsCollection : IEnumerable<GridViewRowInfo>
+	public class GridViewSelectedRowsCollection : GridViewRowCollection
 	{
-		readonly List<GridViewRowInfo> _rows;
-
-		internal GridViewSelectedRowsCollection(List<GridViewRowInfo> rows)
-		{
-			_rows = rows;
-		}
-
-		public int Count { get { return _rows.Count; } }
-		public GridViewRowInfo this[int index] { get { return _rows[index]; } }
-		public IEnumerator<GridViewRowInfo> GetEnumerator() { return _rows.GetEnumerator(); }
-		IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
+		internal GridViewSelectedRowsCollection(List<GridViewRowInfo> rows) : base(rows) { }
 	}
 
 	public class GridCellElement

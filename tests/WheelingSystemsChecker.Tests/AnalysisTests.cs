@@ -23,7 +23,7 @@ namespace WheelingSystemsChecker.Tests
 		[Fact]
 		public void CoverageAnalysisListsWhatOnlyEachBlockCovers()
 		{
-			var form = CheckTests.StartWith(7, 3, 2, 3, System4);
+			var form = Ui.StartWith(7, 3, 2, 3, System4);
 			try
 			{
 				Ui.Page(form, "rpvCoverageAnalysis");
@@ -53,7 +53,7 @@ namespace WheelingSystemsChecker.Tests
 		[Fact]
 		public void TheParallelAnd64BitBranchesAgree()
 		{
-			var form = CheckTests.StartWith(7, 3, 2, 3, System4);
+			var form = Ui.StartWith(7, 3, 2, 3, System4);
 			try
 			{
 				Ui.Page(form, "rpvCoverageAnalysis");
@@ -64,7 +64,7 @@ namespace WheelingSystemsChecker.Tests
 			{
 				Ui.Close(form);
 			}
-			form = CheckTests.StartWith(33, 3, 2, 3, "1 2 33", "1 2 32", "5 6 33");
+			form = Ui.StartWith(33, 3, 2, 3, "1 2 33", "1 2 32", "5 6 33");
 			try
 			{
 				Ui.Page(form, "rpvCoverageAnalysis");
@@ -88,7 +88,7 @@ namespace WheelingSystemsChecker.Tests
 		[Fact]
 		public void SystemAnalysisReportsPointsInCommonWeightsAndDistribution()
 		{
-			var form = CheckTests.StartWith(7, 3, 2, 3, System4);
+			var form = Ui.StartWith(7, 3, 2, 3, System4);
 			try
 			{
 				Ui.Page(form, "rpvAdditionalTools");
@@ -110,7 +110,7 @@ namespace WheelingSystemsChecker.Tests
 		[Fact]
 		public void WeightsAnalysisListsTheHeaviestFirst()
 		{
-			var form = CheckTests.StartWith(7, 3, 2, 3, System4);
+			var form = Ui.StartWith(7, 3, 2, 3, System4);
 			try
 			{
 				Ui.Page(form, "rpvAdditionalTools");
@@ -131,7 +131,7 @@ namespace WheelingSystemsChecker.Tests
 		[Fact]
 		public void MultiCoveredBlocksShowTheirCoveringBlocks()
 		{
-			var form = CheckTests.StartWith(7, 3, 2, 3, System4);
+			var form = Ui.StartWith(7, 3, 2, 3, System4);
 			try
 			{
 				Ui.Page(form, "rpvAdditionalTools");

@@ -10,15 +10,6 @@ namespace WheelingSystemsChecker.Tests
 	{
 		public static readonly string[] Fano = { "1 2 4", "2 3 5", "3 4 6", "4 5 7", "1 5 6", "2 6 7", "1 3 7" };
 
-		public static FormMain StartWith(int v, int k, int t, int m, params string[] blocks)
-		{
-			var form = Ui.Start(v, k, t, m);
-			foreach (var block in blocks.Reverse())
-				Ui.Type(form, "grdColonneSistema", 0, block);
-			Ui.WaitFor(() => form.ColonneSistema.Count == blocks.Length);
-			return form;
-		}
-
 		static void Set(FormMain form, string spinEditor, int value)
 		{
 			Ui.Run(() => Ui.Get<RadSpinEditor>(form, spinEditor).Value = value);
@@ -62,7 +53,7 @@ namespace WheelingSystemsChecker.Tests
 		[Fact]
 		public void ACheckFindsTheUncoveredBlocksOnThe32BitPath()
 		{
-			var form = StartWith(7, 3, 2, 3, Fano);
+			var form = Ui.StartWith(7, 3, 2, 3, Fano);
 			try
 			{
 				Ui.Click(form, "btnVerificaSistema");
@@ -98,7 +89,7 @@ namespace WheelingSystemsChecker.Tests
 		[Fact]
 		public void ACheckWithVAbove31TakesThe64BitPath()
 		{
-			var form = StartWith(33, 2, 2, 2, "1 2", "32 33");
+			var form = Ui.StartWith(33, 2, 2, 2, "1 2", "32 33");
 			try
 			{
 				Ui.Click(form, "btnVerificaSistema");
@@ -116,7 +107,7 @@ namespace WheelingSystemsChecker.Tests
 		[Fact]
 		public void AnUncoveredBlockIsAddedOnlyWhenKEqualsM()
 		{
-			var form = StartWith(7, 3, 2, 3, Fano.Skip(1).ToArray());
+			var form = Ui.StartWith(7, 3, 2, 3, Fano.Skip(1).ToArray());
 			try
 			{
 				Ui.Click(form, "btnVerificaSistema");
@@ -142,7 +133,7 @@ namespace WheelingSystemsChecker.Tests
 		[Fact]
 		public void ABlockInconsistentWithKOrVStopsTheCheck()
 		{
-			var form = StartWith(7, 3, 2, 3, "1 2 7");
+			var form = Ui.StartWith(7, 3, 2, 3, "1 2 7");
 			try
 			{
 				Set(form, "nudK", 4);
@@ -167,7 +158,7 @@ namespace WheelingSystemsChecker.Tests
 		[Fact]
 		public void ALongCheckPausesAndCancels()
 		{
-			var form = StartWith(31, 15, 2, 15, "1 2 3 4 5 6 7 8 9 10 11 12 13 14 15");
+			var form = Ui.StartWith(31, 15, 2, 15, "1 2 3 4 5 6 7 8 9 10 11 12 13 14 15");
 			try
 			{
 				Ui.Run(() => Ui.Get<RadButton>(form, "btnVerificaSistema").PerformClick());

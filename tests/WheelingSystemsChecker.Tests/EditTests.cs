@@ -7,29 +7,16 @@ namespace WheelingSystemsChecker.Tests
 {
 	public class EditTests
 	{
-		static string[] Blocks(FormMain form)
-		{
-			return Ui.Run(() => form.ColonneSistema.Select(c => c.InStringa).ToArray());
-		}
-
-		static FormMain StartWith(params string[] blocks)
-		{
-			var form = Ui.Start(10, 5, 3, 5);
-			foreach (var block in blocks.Reverse())
-				Ui.Type(form, "grdColonneSistema", 0, block);
-			Ui.WaitFor(() => form.ColonneSistema.Count == blocks.Length);
-			return form;
-		}
 
 		[Fact]
 		public void ATypedBlockGoesOnTopAndTheCountFollows()
 		{
-			var form = StartWith("1 2 3 4 5");
+			var form = Ui.StartWith(10, 5, 3, 5, "1 2 3 4 5");
 			try
 			{
 				Ui.Type(form, "grdColonneSistema", 0, "6 7 8 9 10");
 				Ui.WaitFor(() => form.ColonneSistema.Count == 2);
-				Assert.Equal(new[] { "6 7 8 9 10", "1 2 3 4 5" }, Blocks(form));
+				Assert.Equal(new[] { "6 7 8 9 10", "1 2 3 4 5" }, Ui.Blocks(form));
 				Assert.Equal("2", Ui.Text(form, "lblNrOfBlocks"));
 				Assert.False(form.SistemaSalvato);
 			}
@@ -42,7 +29,7 @@ namespace WheelingSystemsChecker.Tests
 		[Fact]
 		public void ANewBlockThatBreaksTheRulesIsRefused()
 		{
-			var form = StartWith("1 2 3 4 5");
+			var form = Ui.StartWith(10, 5, 3, 5, "1 2 3 4 5");
 			try
 			{
 				Ui.Post(() => Ui.Type(form, "grdColonneSistema", 0, "1 2 3"));
@@ -55,7 +42,7 @@ namespace WheelingSystemsChecker.Tests
 				Assert.Equal("Only positive integer numbers are allowed (1 to 63)", Ui.Run(() => newRow.ErrorText));
 				Ui.Type(form, "grdColonneSistema", 0, "1 2 x 4 5");
 				Assert.NotEqual("", Ui.Run(() => newRow.ErrorText));
-				Assert.Equal(new[] { "1 2 3 4 5" }, Blocks(form));
+				Assert.Equal(new[] { "1 2 3 4 5" }, Ui.Blocks(form));
 			}
 			finally
 			{
@@ -66,7 +53,7 @@ namespace WheelingSystemsChecker.Tests
 		[Fact]
 		public void ABlockEditedInPlaceChangesOrIsRefused()
 		{
-			var form = StartWith("1 2 3 4 5");
+			var form = Ui.StartWith(10, 5, 3, 5, "1 2 3 4 5");
 			try
 			{
 				Ui.Run(() => form.SistemaSalvato = true);
@@ -77,7 +64,7 @@ namespace WheelingSystemsChecker.Tests
 				Ui.Post(() => Ui.Type(form, "grdColonneSistema", 1, "1 2"));
 				Assert.Equal("Block 1 2 is inconsistent with k", Ui.WaitForMessage());
 				Ui.Run(() => Application.DoEvents());
-				Assert.Equal(new[] { "2 3 4 5 10" }, Blocks(form));
+				Assert.Equal(new[] { "2 3 4 5 10" }, Ui.Blocks(form));
 			}
 			finally
 			{
@@ -88,7 +75,7 @@ namespace WheelingSystemsChecker.Tests
 		[Fact]
 		public void BlocksLockAndUnlockOneByOneOrFromTheEditMenu()
 		{
-			var form = StartWith("1 2 3 4 5", "2 3 4 5 6", "3 4 5 6 7");
+			var form = Ui.StartWith(10, 5, 3, 5, "1 2 3 4 5", "2 3 4 5 6", "3 4 5 6 7");
 			try
 			{
 				Ui.ClickCell(form, "grdColonneSistema", 2, "BloccaSblocca");
@@ -117,13 +104,13 @@ namespace WheelingSystemsChecker.Tests
 		[Fact]
 		public void SelectedBlocksAreDeletedByTheKeyOrTheMenu()
 		{
-			var form = StartWith("1 2 3 4 5", "2 3 4 5 6", "3 4 5 6 7");
+			var form = Ui.StartWith(10, 5, 3, 5, "1 2 3 4 5", "2 3 4 5 6", "3 4 5 6 7");
 			try
 			{
 				Ui.Select(form, "grdColonneSistema", b => ((ColonnaSistemaInfo)b).InStringa == "2 3 4 5 6");
 				Ui.Key(form, "grdColonneSistema", Keys.Delete);
 				Ui.WaitFor(() => form.ColonneSistema.Count == 2);
-				Assert.Equal(new[] { "1 2 3 4 5", "3 4 5 6 7" }, Blocks(form));
+				Assert.Equal(new[] { "1 2 3 4 5", "3 4 5 6 7" }, Ui.Blocks(form));
 
 				Ui.Menu(form, "rmiSelectAll");
 				Ui.WaitFor(() => Ui.Get<RadGridView>(form, "grdColonneSistema").SelectedRows.Count == 2);
@@ -143,7 +130,7 @@ namespace WheelingSystemsChecker.Tests
 		[Fact]
 		public void CopyCutAndPasteGoThroughTheClipboard()
 		{
-			var form = StartWith("1 2 3 4 5", "2 3 4 5 6");
+			var form = Ui.StartWith(10, 5, 3, 5, "1 2 3 4 5", "2 3 4 5 6");
 			try
 			{
 				Ui.Select(form, "grdColonneSistema", b => ((ColonnaSistemaInfo)b).InStringa == "2 3 4 5 6");
@@ -157,7 +144,7 @@ namespace WheelingSystemsChecker.Tests
 				Ui.Run(() => Clipboard.SetText("6 7 8 9 10\n2 3 4 5 6\n"));
 				Ui.Menu(form, "rmiPaste");
 				Ui.WaitFor(() => form.ColonneSistema.Count == 2);
-				Assert.Equal(new[] { "6 7 8 9 10", "2 3 4 5 6" }, Blocks(form));
+				Assert.Equal(new[] { "6 7 8 9 10", "2 3 4 5 6" }, Ui.Blocks(form));
 			}
 			finally
 			{
@@ -168,21 +155,21 @@ namespace WheelingSystemsChecker.Tests
 		[Fact]
 		public void TheSortButtonsSortAndDropDuplicates()
 		{
-			var form = StartWith("1 2 3 4 10", "2 3 4 5 6", "1 2 3 4 10", "1 2 3 4 5");
+			var form = Ui.StartWith(10, 5, 3, 5, "1 2 3 4 10", "2 3 4 5 6", "1 2 3 4 10", "1 2 3 4 5");
 			try
 			{
 				Ui.Click(form, "btnSort123");
 				Ui.WaitFor(() => form.ColonneSistema.Count == 3);
-				Assert.Equal(new[] { "1 2 3 4 5", "2 3 4 5 6", "1 2 3 4 10" }, Blocks(form));
+				Assert.Equal(new[] { "1 2 3 4 5", "2 3 4 5 6", "1 2 3 4 10" }, Ui.Blocks(form));
 				Ui.Click(form, "btnSort321");
 				Ui.WaitFor(() => form.ColonneSistema[0].InStringa == "1 2 3 4 10");
-				Assert.Equal(new[] { "1 2 3 4 10", "2 3 4 5 6", "1 2 3 4 5" }, Blocks(form));
+				Assert.Equal(new[] { "1 2 3 4 10", "2 3 4 5 6", "1 2 3 4 5" }, Ui.Blocks(form));
 				Ui.Click(form, "btnSortAbc");
 				Ui.WaitFor(() => form.ColonneSistema[0].InStringa == "1 2 3 4 10");
-				Assert.Equal(new[] { "1 2 3 4 10", "1 2 3 4 5", "2 3 4 5 6" }, Blocks(form));
+				Assert.Equal(new[] { "1 2 3 4 10", "1 2 3 4 5", "2 3 4 5 6" }, Ui.Blocks(form));
 				Ui.Click(form, "btnSortZyx");
 				Ui.WaitFor(() => form.ColonneSistema[0].InStringa == "2 3 4 5 6");
-				Assert.Equal(new[] { "2 3 4 5 6", "1 2 3 4 5", "1 2 3 4 10" }, Blocks(form));
+				Assert.Equal(new[] { "2 3 4 5 6", "1 2 3 4 5", "1 2 3 4 10" }, Ui.Blocks(form));
 			}
 			finally
 			{

@@ -13,15 +13,6 @@ namespace WheelingSystemsChecker.Tests
 			return Path.Combine(Ui.Home, System.Guid.NewGuid().ToString("N") + extension);
 		}
 
-		static FormMain StartWith(params string[] blocks)
-		{
-			var form = Ui.Start(10, 5, 3, 5);
-			foreach (var block in blocks.Reverse())
-				Ui.Type(form, "grdColonneSistema", 0, block);
-			Ui.WaitFor(() => form.ColonneSistema.Count == blocks.Length);
-			return form;
-		}
-
 		static void Open(FormMain form, string menuItem, string file)
 		{
 			Ui.Menu(form, menuItem);
@@ -32,7 +23,7 @@ namespace WheelingSystemsChecker.Tests
 		[Fact]
 		public void ASystemSavedAsWwsComesBackWithItsParametersAndLocks()
 		{
-			var form = StartWith("1 2 3 4 5", "2 3 4 5 6");
+			var form = Ui.StartWith(10, 5, 3, 5, "1 2 3 4 5", "2 3 4 5 6");
 			var file = NewFile(".wws");
 			try
 			{
@@ -46,7 +37,7 @@ namespace WheelingSystemsChecker.Tests
 				Ui.WaitFor(() => form.ColonneSistema.Count == 0);
 				Ui.Run(() => Ui.Get<RadSpinEditor>(form, "nudV").Value = 20);
 				Open(form, "rmiApriSistema", file);
-				Assert.Equal(new[] { "1 2 3 4 5", "2 3 4 5 6" }, Ui.Run(() => form.ColonneSistema.Select(c => c.InStringa).ToArray()));
+				Assert.Equal(new[] { "1 2 3 4 5", "2 3 4 5 6" }, Ui.Blocks(form));
 				Assert.Equal(new[] { false, true }, Ui.Run(() => form.ColonneSistema.Select(c => c.Bloccata).ToArray()));
 				Assert.Equal(10, Ui.Run(() => Ui.Get<RadSpinEditor>(form, "nudV").Value));
 				Assert.Equal("252", Ui.Text(form, "lblCombinazioniIntegraliK"));
@@ -66,7 +57,7 @@ namespace WheelingSystemsChecker.Tests
 			try
 			{
 				Open(form, "rmiApriSistema", file);
-				Assert.Equal(new[] { "1 2 3 4 5", "6 7 8 9 10" }, Ui.Run(() => form.ColonneSistema.Select(c => c.InStringa).ToArray()));
+				Assert.Equal(new[] { "1 2 3 4 5", "6 7 8 9 10" }, Ui.Blocks(form));
 				Ui.Type(form, "grdColonneSistema", 0, "2 3 4 5 6");
 				Ui.Menu(form, "rmiSalvaSistema");
 				Ui.WaitFor(() => form.SistemaSalvato);
@@ -81,7 +72,7 @@ namespace WheelingSystemsChecker.Tests
 		[Fact]
 		public void UnsavedChangesAreOfferedForSavingBeforeNewOpenAndExit()
 		{
-			var form = StartWith("1 2 3 4 5");
+			var form = Ui.StartWith(10, 5, 3, 5, "1 2 3 4 5");
 			var file = NewFile(".txt");
 			try
 			{

@@ -24,7 +24,7 @@ namespace WheelingSystemsChecker.Tests
 		[Fact]
 		public void OkStoresThePreferencesAndTheGridFollowsTheZeroPrefix()
 		{
-			var form = CheckTests.StartWith(10, 5, 3, 5, "1 2 3 4 5");
+			var form = Ui.StartWith(10, 5, 3, 5, "1 2 3 4 5");
 			try
 			{
 				var preferences = Open(form);
@@ -108,6 +108,7 @@ namespace WheelingSystemsChecker.Tests
 				Ui.Menu(form, "rmiAbout");
 				Ui.WaitFor(() => form.FrmAbout.Visible);
 				Assert.Equal("Wheeling Systems Checker", Ui.Run(() => Ui.Get<Label>(form.FrmAbout, "lblProgramName").Text));
+				Assert.StartsWith("Version 1.", Ui.Run(() => Ui.Get<Label>(form.FrmAbout, "lblVersion").Text));
 				Ui.Run(() => Ui.Get<Button>(form.FrmAbout, "btnOk").PerformClick());
 				Ui.WaitFor(() => !form.FrmAbout.Visible);
 			}

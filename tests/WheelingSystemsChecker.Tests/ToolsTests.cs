@@ -11,7 +11,7 @@ namespace WheelingSystemsChecker.Tests
 
 		static FormMain Checked(int v, int k, int t, int m, params string[] blocks)
 		{
-			var form = CheckTests.StartWith(v, k, t, m, blocks);
+			var form = Ui.StartWith(v, k, t, m, blocks);
 			Ui.Click(form, "btnVerificaSistema");
 			Ui.Page(form, "rpvTools");
 			return form;
@@ -20,11 +20,6 @@ namespace WheelingSystemsChecker.Tests
 		static void Check(FormMain form, string control, bool value)
 		{
 			Ui.Run(() => Ui.Get<RadCheckBox>(form, control).Checked = value);
-		}
-
-		static string[] Blocks(FormMain form)
-		{
-			return Ui.Run(() => form.ColonneSistema.Select(c => c.InStringa).ToArray());
 		}
 
 		[Fact]
@@ -42,7 +37,7 @@ namespace WheelingSystemsChecker.Tests
 				Assert.StartsWith("Best replacing block ", report[1]);
 				Assert.Equal("Uncovered blocks 0", report[2]);
 				Assert.EndsWith(" uncovered blocks 0", report[4]);
-				Assert.Equal(CheckTests.Fano.Skip(1).ToArray(), Blocks(form));
+				Assert.Equal(CheckTests.Fano.Skip(1).ToArray(), Ui.Blocks(form));
 				Assert.Equal("1", Ui.Text(form, "lblNrOfUncoveredBlocks"));
 			}
 			finally
@@ -102,7 +97,7 @@ namespace WheelingSystemsChecker.Tests
 		[Fact]
 		public void CoverageImprovementsRefuseWhatTheyCannotSearch()
 		{
-			var form = CheckTests.StartWith(7, 3, 2, 3, Three);
+			var form = Ui.StartWith(7, 3, 2, 3, Three);
 			try
 			{
 				Ui.Page(form, "rpvTools");
@@ -181,7 +176,7 @@ namespace WheelingSystemsChecker.Tests
 		[Fact]
 		public void BestCoveringBlocksNeedACheckAndWorkWithVAbove31()
 		{
-			var form = CheckTests.StartWith(33, 3, 2, 2, "1 2 3", "1 2 4");
+			var form = Ui.StartWith(33, 3, 2, 2, "1 2 3", "1 2 4");
 			try
 			{
 				Ui.Page(form, "rpvTools");

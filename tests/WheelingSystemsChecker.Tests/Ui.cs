@@ -99,6 +99,21 @@ namespace WheelingSystemsChecker.Tests
 			});
 		}
 
+		/// <summary>Opens the main window and types the blocks in its grid, the first block on top.</summary>
+		public static FormMain StartWith(int v, int k, int t, int m, params string[] blocks)
+		{
+			var form = Start(v, k, t, m);
+			foreach (var block in blocks.Reverse())
+				Type(form, "grdColonneSistema", 0, block);
+			WaitFor(() => form.ColonneSistema.Count == blocks.Length);
+			return form;
+		}
+
+		public static string[] Blocks(FormMain form)
+		{
+			return Run(() => form.ColonneSistema.Select(c => c.InStringa).ToArray());
+		}
+
 		public static void Close(FormMain form)
 		{
 			Run(() =>
@@ -212,6 +227,7 @@ namespace WheelingSystemsChecker.Tests
 		/// <summary>Clicks a menu item of the window.</summary>
 		public static void Menu(Form form, string item)
 		{
+			WaitFor(() => form.Controls.OfType<MenuStrip>().First().Enabled);
 			Post(() =>
 			{
 				var menuItem = Get<RadMenuItem>(form, item);
@@ -223,6 +239,7 @@ namespace WheelingSystemsChecker.Tests
 		/// <summary>Clicks a button and waits until the window is enabled again after the work it started.</summary>
 		public static void Click(FormMain form, string button)
 		{
+			WaitFor(() => Get<RadButton>(form, button).Enabled);
 			Run(() => Get<RadButton>(form, button).PerformClick());
 			WaitFor(() => Get<RadButton>(form, "btnVerificaSistema").Enabled, 300);
 		}
@@ -230,6 +247,7 @@ namespace WheelingSystemsChecker.Tests
 		/// <summary>Clicks a button without waiting, e.g. when it opens a message box.</summary>
 		public static void Press(FormMain form, string button)
 		{
+			WaitFor(() => Get<RadButton>(form, button).Enabled);
 			Post(() => Get<RadButton>(form, button).PerformClick());
 		}
 
