@@ -64,27 +64,6 @@ namespace Telerik.WinControls
 				menuItem.Owner = owner;
 		}
 
-		protected override void SetItem(int index, RadItem item)
-		{
-			RemoveItem(index);
-			InsertItem(index, item);
-		}
-
-		protected override void RemoveItem(int index)
-		{
-			RadItem item = this[index];
-			base.RemoveItem(index);
-			target.Remove(item.ToolStripItem);
-			UI.RadMenuItem menuItem = item as UI.RadMenuItem;
-			if (menuItem != null)
-				menuItem.Owner = null;
-		}
-
-		protected override void ClearItems()
-		{
-			while (Count > 0)
-				RemoveItem(Count - 1);
-		}
 	}
 
 	/// <summary>Only created and named by the designer.</summary>

@@ -71,21 +71,6 @@ namespace Telerik.WinControls.UI
 				combo.SelectedIndex = 0;
 		}
 
-		protected override void SetItem(int index, RadListDataItem item)
-		{
-			this[index].Owner = null;
-			base.SetItem(index, item);
-			item.Owner = this;
-			combo.Items[index] = item;
-		}
-
-		protected override void RemoveItem(int index)
-		{
-			this[index].Owner = null;
-			base.RemoveItem(index);
-			combo.Items.RemoveAt(index);
-		}
-
 		protected override void ClearItems()
 		{
 			foreach (RadListDataItem item in this)
@@ -167,7 +152,6 @@ namespace Telerik.WinControls.UI
 				int index = combo.SelectedIndex;
 				return index >= 0 && index < items.Count ? items[index] : null;
 			}
-			set { combo.SelectedIndex = value == null ? -1 : items.IndexOf(value); }
 		}
 
 		public object SelectedValue
@@ -176,18 +160,6 @@ namespace Telerik.WinControls.UI
 			{
 				RadListDataItem item = SelectedItem;
 				return item == null ? null : item.Value;
-			}
-			set
-			{
-				for (int i = 0; i < items.Count; i++)
-				{
-					if (Equals(items[i].Value, value))
-					{
-						combo.SelectedIndex = i;
-						return;
-					}
-				}
-				combo.SelectedIndex = -1;
 			}
 		}
 

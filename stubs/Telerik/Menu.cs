@@ -161,31 +161,19 @@ namespace Telerik.WinControls.UI
 		}
 	}
 
-	/// <summary>Modifiers held while pressing the keys in order (usually a single key).</summary>
+	/// <summary>A key pressed with modifiers; the program gives one key a shortcut.</summary>
 	public class RadShortcut
 	{
-		internal readonly Keys Modifiers;
-		internal readonly Keys[] KeySequence;
+		internal readonly Keys Keys;
 
 		public RadShortcut(Keys modifiers, params Keys[] keys)
 		{
-			Modifiers = modifiers & Keys.Modifiers;
-			KeySequence = keys ?? new Keys[0];
+			Keys = (modifiers & Keys.Modifiers) | keys[0];
 		}
 
 		public override string ToString()
 		{
-			StringBuilder text = new StringBuilder();
-			foreach (Keys key in KeySequence)
-			{
-				if (text.Length > 0)
-					text.Append(", ");
-				if ((Modifiers & Keys.Control) != 0) text.Append("Ctrl+");
-				if ((Modifiers & Keys.Shift) != 0) text.Append("Shift+");
-				if ((Modifiers & Keys.Alt) != 0) text.Append("Alt+");
-				text.Append(key);
-			}
-			return text.ToString();
+			return new KeysConverter().ConvertToString(Keys);
 		}
 	}
 
@@ -204,23 +192,6 @@ namespace Telerik.WinControls.UI
 			owner.ShortcutsChanged();
 		}
 
-		protected override void SetItem(int index, RadShortcut item)
-		{
-			base.SetItem(index, item);
-			owner.ShortcutsChanged();
-		}
-
-		protected override void RemoveItem(int index)
-		{
-			base.RemoveItem(index);
-			owner.ShortcutsChanged();
-		}
-
-		protected override void ClearItems()
-		{
-			base.ClearItems();
-			owner.ShortcutsChanged();
-		}
 	}
 
 	/// <summary>Fires RadMenuItem.Click for key presses aimed at the form that holds the item's menu.</summary>
@@ -233,7 +204,6 @@ namespace Telerik.WinControls.UI
 		private static ShortcutFilter current;
 
 		private readonly List<RadMenu> menus = new List<RadMenu>();
-		private readonly List<Keys> pressed = new List<Keys>();
 
 		internal static void Register(RadMenu menu)
 		{
@@ -283,40 +253,19 @@ namespace Telerik.WinControls.UI
 				}
 			}
 
-			pressed.Add(key | Control.ModifierKeys);
-			bool partial = false;
+			Keys pressed = key | Control.ModifierKeys;
 			foreach (RadMenuItem item in candidates)
 			{
 				foreach (RadShortcut shortcut in item.Shortcuts)
 				{
-					int match = Match(shortcut);
-					if (match == shortcut.KeySequence.Length)
+					if (shortcut.Keys == pressed)
 					{
-						pressed.Clear();
 						item.FireShortcut();
 						return true;
 					}
-					if (match == pressed.Count)
-						partial = true;
 				}
 			}
-			if (partial)
-				return true;
-			bool wasChord = pressed.Count > 1;
-			pressed.Clear();
-			// A broken chord: the last key may still start (or be) a shortcut of its own.
-			return wasChord && PreFilterMessage(ref m);
-		}
-
-		/// <summary>How many of the pressed keys match the start of the shortcut (all of them, or 0).</summary>
-		private int Match(RadShortcut shortcut)
-		{
-			if (pressed.Count > shortcut.KeySequence.Length)
-				return 0;
-			for (int i = 0; i < pressed.Count; i++)
-				if (pressed[i] != (shortcut.KeySequence[i] | shortcut.Modifiers))
-					return 0;
-			return pressed.Count;
+			return false;
 		}
 
 		/// <summary>The top-level window of a control; a drop-down menu counts as part of the form it drops from.</summary>
