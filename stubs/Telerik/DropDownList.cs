@@ -12,15 +12,6 @@ namespace Telerik.WinControls.UI
 	{
 		private string text;
 
-		public RadListDataItem()
-		{
-		}
-
-		public RadListDataItem(string text)
-		{
-			this.text = text;
-		}
-
 		internal RadListDataItemCollection Owner { get; set; }
 
 		public string Text
@@ -35,8 +26,6 @@ namespace Telerik.WinControls.UI
 		}
 
 		public object Value { get; set; }
-
-		public object DataBoundItem { get; set; }
 
 		public override string ToString()
 		{
@@ -113,15 +102,12 @@ namespace Telerik.WinControls.UI
 		{
 			combo.DropDownStyle = ComboBoxStyle.DropDownList;
 			combo.Dock = DockStyle.Top;
-			combo.SelectedIndexChanged += (sender, e) => OnSelectedIndexChanged(e);
 			combo.SizeChanged += (sender, e) => FitHeight();
 			items = new RadListDataItemCollection(combo);
 			element = new RadDropDownListElement(items);
 			Controls.Add(combo);
 			FitHeight();
 		}
-
-		public event EventHandler SelectedIndexChanged;
 
 		public RadListDataItemCollection Items
 		{
@@ -199,11 +185,6 @@ namespace Telerik.WinControls.UI
 		public void BeginInit() { }
 		public void EndInit() { }
 
-		protected virtual void OnSelectedIndexChanged(EventArgs e)
-		{
-			SelectedIndexChanged?.Invoke(this, e);
-		}
-
 		protected override void OnSizeChanged(EventArgs e)
 		{
 			base.OnSizeChanged(e);
@@ -232,7 +213,6 @@ namespace Telerik.WinControls.UI
 			foreach (object row in list)
 			{
 				RadListDataItem item = new RadListDataItem();
-				item.DataBoundItem = row;
 				object text = Member(row, displayMember);
 				item.Text = text == null ? string.Empty : text.ToString();
 				item.Value = Member(row, valueMember);

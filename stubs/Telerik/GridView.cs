@@ -160,7 +160,6 @@ namespace Telerik.WinControls.UI
 				inner.HeaderText = column.HeaderText;
 				inner.Width = column.Width;
 				inner.FillWeight = column.Width;
-				inner.Visible = column.IsVisible;
 				inner.ReadOnly = column.ReadOnly || !(column is GridViewTextBoxColumn);
 				inner.SortMode = DataGridViewColumnSortMode.NotSortable;
 				Inner.Columns.Add(inner);
@@ -345,7 +344,7 @@ namespace Telerik.WinControls.UI
 			if (row == null || _updating || !Inner.IsCurrentCellInEditMode || CellValidating == null)
 				return;
 			var column = MasterTemplate.Columns[e.ColumnIndex];
-			var args = new CellValidatingEventArgs(row, column, e.FormattedValue, row.Cells[e.ColumnIndex].Value);
+			var args = new CellValidatingEventArgs(row, column, e.FormattedValue);
 			_validating = true;
 			_cancelEditRequested = false;
 			try

@@ -15,21 +15,11 @@ namespace Telerik.WinControls.UI
 
 	public abstract class GridViewColumn
 	{
-		protected GridViewColumn() : this(null, null) { }
-		protected GridViewColumn(string fieldName) : this(fieldName, fieldName) { }
-		protected GridViewColumn(string uniqueName, string fieldName)
-		{
-			Name = uniqueName;
-			FieldName = fieldName;
-			HeaderText = uniqueName;
-		}
-
 		public string Name { get; set; }
 		public string FieldName { get; set; }
 		public string HeaderText { get; set; }
 		public int Width { get; set; } = 100;
 		public bool ReadOnly { get; set; }
-		public bool IsVisible { get; set; } = true;
 
 		internal virtual DataGridViewColumn CreateColumn()
 		{
@@ -39,24 +29,14 @@ namespace Telerik.WinControls.UI
 
 	public class GridViewDataColumn : GridViewColumn
 	{
-		public GridViewDataColumn() { }
-		public GridViewDataColumn(string fieldName) : base(fieldName) { }
-		public GridViewDataColumn(string uniqueName, string fieldName) : base(uniqueName, fieldName) { }
 	}
 
 	public class GridViewTextBoxColumn : GridViewDataColumn
 	{
-		public GridViewTextBoxColumn() { }
-		public GridViewTextBoxColumn(string fieldName) : base(fieldName) { }
-		public GridViewTextBoxColumn(string uniqueName, string fieldName) : base(uniqueName, fieldName) { }
 	}
 
 	public class GridViewCheckBoxColumn : GridViewDataColumn
 	{
-		public GridViewCheckBoxColumn() { }
-		public GridViewCheckBoxColumn(string fieldName) : base(fieldName) { }
-		public GridViewCheckBoxColumn(string uniqueName, string fieldName) : base(uniqueName, fieldName) { }
-
 		internal override DataGridViewColumn CreateColumn()
 		{
 			return new DataGridViewCheckBoxColumn();
@@ -66,10 +46,6 @@ namespace Telerik.WinControls.UI
 	/// <summary>A button in every row; its cell value stays the bound field's value.</summary>
 	public class GridViewCommandColumn : GridViewDataColumn
 	{
-		public GridViewCommandColumn() { }
-		public GridViewCommandColumn(string fieldName) : base(fieldName) { }
-		public GridViewCommandColumn(string uniqueName, string fieldName) : base(uniqueName, fieldName) { }
-
 		public string DefaultText { get; set; }
 		public bool UseDefaultText { get; set; }
 
@@ -93,19 +69,12 @@ namespace Telerik.WinControls.UI
 		public GridViewDataColumn this[int index] { get { return _columns[index]; } }
 		public GridViewDataColumn this[string name] { get { return _columns.FirstOrDefault(c => c.Name == name); } }
 
-		public void Add(GridViewDataColumn column)
-		{
-			_columns.Add(column);
-			_changed();
-		}
-
 		public void AddRange(params GridViewDataColumn[] columns)
 		{
 			_columns.AddRange(columns);
 			_changed();
 		}
 
-		internal int IndexOf(GridViewColumn column) { return _columns.IndexOf(column as GridViewDataColumn); }
 
 		public IEnumerator<GridViewDataColumn> GetEnumerator() { return _columns.GetEnumerator(); }
 		IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
@@ -126,7 +95,6 @@ namespace Telerik.WinControls.UI
 
 		public GridViewColumnCollection Columns { get; private set; }
 		public bool AllowDeleteRow { get; set; }
-		public bool AutoGenerateColumns { get; set; }
 
 		public bool AllowAddNewRow
 		{
@@ -379,18 +347,16 @@ namespace Telerik.WinControls.UI
 
 	public class CellValidatingEventArgs : CancelEventArgs
 	{
-		public CellValidatingEventArgs(GridViewRowInfo row, GridViewColumn column, object value, object oldValue)
+		public CellValidatingEventArgs(GridViewRowInfo row, GridViewColumn column, object value)
 		{
 			Row = row;
 			Column = column;
 			Value = value;
-			OldValue = oldValue;
 		}
 
 		public GridViewRowInfo Row { get; private set; }
 		public GridViewColumn Column { get; private set; }
 		public object Value { get; private set; }
-		public object OldValue { get; private set; }
 	}
 
 	public class RowValidatingEventArgs : CancelEventArgs

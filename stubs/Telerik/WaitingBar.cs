@@ -66,11 +66,6 @@ namespace Telerik.WinControls.UI
 			get { return indicators; }
 		}
 
-		public bool IsWaiting
-		{
-			get { return timer.Enabled; }
-		}
-
 		public void StartWaiting()
 		{
 			timer.Start();
