@@ -191,7 +191,6 @@ namespace Telerik.WinControls.UI
 			base.InsertItem(index, item);
 			owner.ShortcutsChanged();
 		}
-
 	}
 
 	/// <summary>Fires RadMenuItem.Click for key presses aimed at the form that holds the item's menu.</summary>
