@@ -39,8 +39,8 @@ namespace WheelingSystemsChecker
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.AggressiveInlining)]
         public static int PrecomputedBitCount64(long value)
         {
-            // The top chunk is unmasked, so a negative value yields a negative index and throws.
-            return lookUpTable[value & 65535] + lookUpTable[(value >> 16) & 65535]+ lookUpTable[(value >> 32) & 65535]+ lookUpTable[(value >> 48)];
+            // The mask after the top shift drops sign-extended bits of negative values.
+            return lookUpTable[value & 65535] + lookUpTable[(value >> 16) & 65535]+ lookUpTable[(value >> 32) & 65535]+ lookUpTable[(value >> 48) & 65535];
         }
 
 

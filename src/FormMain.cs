@@ -279,6 +279,7 @@ namespace WheelingSystemsChecker
                 Properties.Settings.Default.MaxBlocksInMemory32Bit = ix;
                 Properties.Settings.Default.Save();
                 Global.MaxBlocksInMemory32Bit = ix;
+                lof32 = null;
 
                 ix = 0;
                 while (x64.HasMore())
@@ -1107,7 +1108,7 @@ namespace WheelingSystemsChecker
                 MessageBox.Show(SELECT_CHECKBOX_FOR_COVERAGE_IMPROVEMENT, MESSAGE_BOX_WARNING_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
-            if ((UncoveredBlocks32 == null || UncoveredBlocks32.Length == 0) && (UncoveredBlocks64 == null || UncoveredBlocks64.Length == 0))
+            if (Vktm.V <= 31 ? (UncoveredBlocks32 == null || UncoveredBlocks32.Length == 0) : (UncoveredBlocks64 == null || UncoveredBlocks64.Length == 0))
             {
                 MessageBox.Show(NO_UNCOVERED_BLOCKS_FOUND_IN_MEMORY, MESSAGE_BOX_WARNING_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
@@ -1621,7 +1622,7 @@ namespace WheelingSystemsChecker
         private async Task SearchBestCoveringBlocks()
         {
             int pic = GetPointsInCommonWithSystemBlocksForBestCoveringBlocksSearch();
-            if ((UncoveredBlocks32 == null || UncoveredBlocks32.Length == 0) && (UncoveredBlocks64 == null || UncoveredBlocks64.Length == 0))
+            if (Vktm.V <= 31 ? (UncoveredBlocks32 == null || UncoveredBlocks32.Length == 0) : (UncoveredBlocks64 == null || UncoveredBlocks64.Length == 0))
             {
                 MessageBox.Show(NO_UNCOVERED_BLOCKS_FOUND_IN_MEMORY, MESSAGE_BOX_WARNING_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
@@ -1725,7 +1726,8 @@ namespace WheelingSystemsChecker
                                              }
                                              if (blockCoverage >= bestCov)
                                              {
-                                                 Interlocked.Exchange(ref bestCov, blockCoverage);
+                                                 for (int seen = bestCov; seen < blockCoverage; seen = bestCov)
+                                                     Interlocked.CompareExchange(ref bestCov, blockCoverage, seen);
                                                  cdBestCov32.TryAdd(block, blockCoverage);
                                                  if (cdBestCov32.Count >= 20000)
                                                  {
@@ -1832,7 +1834,8 @@ namespace WheelingSystemsChecker
                                         }
                                         if (blockCoverage >= bestCov)
                                         {
-                                            Interlocked.Exchange(ref bestCov, blockCoverage);
+                                            for (int seen = bestCov; seen < blockCoverage; seen = bestCov)
+                                                Interlocked.CompareExchange(ref bestCov, blockCoverage, seen);
                                             cdBestCov32.TryAdd(block32, blockCoverage);
                                             if (cdBestCov32.Count >= 20000)
                                             {
@@ -1989,7 +1992,8 @@ namespace WheelingSystemsChecker
 											}
 											if (blockCoverage >= bestCov)
 											{
-												Interlocked.Exchange(ref bestCov, blockCoverage);
+												for (int seen = bestCov; seen < blockCoverage; seen = bestCov)
+													Interlocked.CompareExchange(ref bestCov, blockCoverage, seen);
 												cdBestCov64.TryAdd(block, blockCoverage);
 												if (cdBestCov64.Count >= 20000)
 												{
@@ -2094,7 +2098,8 @@ namespace WheelingSystemsChecker
                                         }
                                         if (blockCoverage >= bestCov)
                                         {
-                                            Interlocked.Exchange(ref bestCov, blockCoverage);
+                                            for (int seen = bestCov; seen < blockCoverage; seen = bestCov)
+                                                Interlocked.CompareExchange(ref bestCov, blockCoverage, seen);
                                             cdBestCov64.TryAdd(block64, blockCoverage);
                                             if (cdBestCov64.Count >= 20000)
                                             {
@@ -2606,16 +2611,22 @@ namespace WheelingSystemsChecker
 				if (ofdOpenSystem.ShowDialog() == DialogResult.OK)
 				{
 					Filename = ofdOpenSystem.FileName;
+					ResetSystem();
+					SistemaSalvato = true;
 
 					if (Filename.ToLower().EndsWith(PROGRAM_EXTENSION))
 					{
                         await Task.Run(() =>
                         {
                             token.ThrowIfCancellationRequested();
-                            FileStream inFile = new FileStream(ofdOpenSystem.FileName, FileMode.Open);
-                            BinaryFormatter bf = new BinaryFormatter();
-                            SistemaInfo sistemaCaricato = bf.Deserialize(inFile) as SistemaInfo;
-                            inFile.Close();
+                            SistemaInfo sistemaCaricato;
+                            using (FileStream inFile = new FileStream(ofdOpenSystem.FileName, FileMode.Open))
+                            {
+                                BinaryFormatter bf = new BinaryFormatter();
+                                bf.Binder = new SistemaBinder();
+                                sistemaCaricato = bf.Deserialize(inFile) as SistemaInfo;
+                                inFile.Close();
+                            }
                             ColonneSistema = new BindingList<ColonnaSistemaInfo>(sistemaCaricato.ColonneSistema);
                             Vktm = sistemaCaricato.Vktm;
                         });
@@ -2659,11 +2670,16 @@ namespace WheelingSystemsChecker
 						ColonneSistema = new BindingList<ColonnaSistemaInfo>(cols);
 						BindSystemBlocks();
 					}
+					SistemaSalvato = true;
 				}
 			}
             catch (OperationCanceledException)
             {
                 lblNrOfBlocksToAnalyze.Text = CANCELLED;
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, MESSAGE_BOX_ERROR_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
         }
@@ -2731,6 +2747,11 @@ namespace WheelingSystemsChecker
 		private void InitializeGbxPointsInCommonWithSystemBlocks()
 		{
 			int tindex = 370;
+			foreach (Control chk in gbxPointsInCommonWithSystemBlocks.Controls.Cast<Control>().ToList())
+			{
+				chk.Font.Dispose();
+				chk.Dispose();
+			}
 			gbxPointsInCommonWithSystemBlocks.Controls.Clear();
 			Font fnt = new Font("Segoe UI", 7F);
 			for (int i = 0; i< Vktm.K; i++)
@@ -2753,6 +2774,11 @@ namespace WheelingSystemsChecker
 		private void InitializeGbxPointsInCommonWithSystemBlocksForCoverageImprovements()
 		{
 			int tindex = 320;
+			foreach (Control chk in gbxPointsInCommonWithSystemBlocksForCoverageImprovements.Controls.Cast<Control>().ToList())
+			{
+				chk.Font.Dispose();
+				chk.Dispose();
+			}
 			gbxPointsInCommonWithSystemBlocksForCoverageImprovements.Controls.Clear();
 			Font fnt = new Font("Segoe UI", 7F);
 			for (int i = 0; i < Vktm.K; i++)
@@ -2912,13 +2938,11 @@ namespace WheelingSystemsChecker
 			}
 			else
 			{
-				ResetSystem();
 				DisableFormForWorking();
 				InitializeRadWaitingBar();
 				await LoadSystem();
 				ResetRadWaitingBar();
 				EnableForm();
-				SistemaSalvato = true;
                 nudK_ValueChanged(null, null);
             }
 		}
@@ -3378,8 +3402,10 @@ namespace WheelingSystemsChecker
 				BindSystemBlocks();
 				lof = null;
 			}
-			catch (Exception)
-			{ }
+			catch (Exception ex)
+			{
+				MessageBox.Show(ex.Message, MESSAGE_BOX_ERROR_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Error);
+			}
 		}
 		private void grdColonneSistema_CopyingCellClipboardContent(object sender, GridViewCellValueEventArgs e)
 		{

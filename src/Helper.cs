@@ -51,8 +51,7 @@ namespace WheelingSystemsChecker
         {
             string str = string.Empty;
             int i = 0;
-            // A block with bit 63 set is negative and the arithmetic shift fills with ones, so
-            // this loop never reaches zero for it.
+            // The shift is unsigned, so a block with bit 63 set reaches zero too.
             while (block != 0)
             {
                 i++;
@@ -68,7 +67,7 @@ namespace WheelingSystemsChecker
                     }
                     str += s + " ";
                 }//if
-                block >>= 1;
+                block = (long)((ulong)block >> 1);
             }//while
 
             return str.Trim();

@@ -1,5 +1,10 @@
+using System;
+using System.Collections;
+using System.ComponentModel;
 using System.IO;
 using System.Linq;
+using System.Runtime.Serialization.Formatters.Binary;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using Telerik.WinControls.UI;
 using Xunit;
@@ -41,6 +46,45 @@ namespace WheelingSystemsChecker.Tests
 				Assert.Equal(new[] { false, true }, Ui.Run(() => form.ColonneSistema.Select(c => c.Bloccata).ToArray()));
 				Assert.Equal(10, Ui.Run(() => Ui.Get<RadSpinEditor>(form, "nudV").Value));
 				Assert.Equal("252", Ui.Text(form, "lblCombinazioniIntegraliK"));
+			}
+			finally
+			{
+				Ui.Close(form);
+			}
+		}
+
+		[Fact]
+		public void ASystemFileFromElsewhereOpensOnlyWithASystemInIt()
+		{
+			var form = Ui.Start(10, 5, 3, 5);
+			var corrupt = NewFile(".wws");
+			var foreign = NewFile(".wws");
+			var system = NewFile(".wws");
+			File.WriteAllBytes(corrupt, new byte[] { 0, 1, 0, 0, 0, 255, 255, 255, 255, 1, 0, 0, 0, 0, 0, 0, 0, 12, 2 });
+			using (var stream = File.Create(foreign))
+				new BinaryFormatter().Serialize(stream, new ArrayList { "1 2 3 4 5" });
+			var top = 1L << 63;
+			using (var stream = File.Create(system))
+				new BinaryFormatter().Serialize(stream, new SistemaInfo(new VktmInfo(63, 2, 2, 2), new BindingList<ColonnaSistemaInfo> { new ColonnaSistemaInfo(Guid.NewGuid(), 1 | top, false), new ColonnaSistemaInfo(Guid.NewGuid(), 2 | top, false) }));
+			try
+			{
+				Ui.Menu(form, "rmiApriSistema");
+				Ui.AnswerFileDialog(Ui.Get<OpenFileDialog>(form, "ofdOpenSystem"), corrupt);
+				Ui.WaitForMessage();
+				File.Open(corrupt, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Dispose();
+
+				Ui.Menu(form, "rmiApriSistema");
+				Ui.AnswerFileDialog(Ui.Get<OpenFileDialog>(form, "ofdOpenSystem"), foreign);
+				Assert.Contains("System.Collections.ArrayList", Ui.WaitForMessage());
+				Ui.WaitFor(() => Ui.Get<RadButton>(form, "btnVerificaSistema").Enabled);
+				Assert.Empty(Ui.Blocks(form));
+
+				Assert.True(Task.Run(() => Helper.BlockInString(top, false)).Wait(10000));
+				Open(form, "rmiApriSistema", system);
+				Assert.Equal(new[] { "1 64", "2 64" }, Ui.Blocks(form));
+				Ui.Page(form, "rpvAdditionalTools");
+				Ui.Click(form, "btnSystemAnalysis");
+				Assert.Contains("1 64 ", Ui.ReadNotepad());
 			}
 			finally
 			{

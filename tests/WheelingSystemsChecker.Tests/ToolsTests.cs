@@ -132,6 +132,9 @@ namespace WheelingSystemsChecker.Tests
 				Assert.Equal("522", Ui.Text(form, "lblNrOfBestUncovering"));
 				Assert.Equal("522", Ui.Text(form, "lblNrOfUncoveredBlocks"));
 				Assert.Equal(522, Ui.Run(() => form.UncoveredBlocks64.Length));
+				Ui.Run(() => Ui.Get<RadSpinEditor>(form, "nudV").Value = 7);
+				Ui.Press(form, "btnSearchCoverageImprovements");
+				Assert.Equal("No uncovered blocks found in memory. Please check your system first.", Ui.WaitForMessage());
 			}
 			finally
 			{
@@ -188,6 +191,9 @@ namespace WheelingSystemsChecker.Tests
 				Ui.Page(form, "rpvTools");
 				Ui.Click(form, "btnSearchBestCoveringBlocks");
 				Assert.Equal(3, Ui.Run(() => form.BestCoveringBlocks[0].Copre));
+				Ui.Run(() => Ui.Get<RadSpinEditor>(form, "nudV").Value = 7);
+				Ui.Press(form, "btnSearchBestCoveringBlocks");
+				Assert.Equal("No uncovered blocks found in memory. Please check your system first.", Ui.WaitForMessage());
 			}
 			finally
 			{
