@@ -364,7 +364,7 @@ namespace WheelingSystemsChecker
         private async Task CheckSystem()
 		{
             #region memorizzazione colonne integrali se non già memorizzate
-            if (((int)(Vktm.V)) <= 31)
+            if (Vktm.V <= 31)
             {
                 if (ColonneIntegrali32.Count != ColonneIntegraliM && ColonneIntegraliM <= Global.MaxBlocksInMemory32Bit)
                     await MemorizzaColonneIntegrali32();
@@ -587,7 +587,7 @@ namespace WheelingSystemsChecker
                 #region calcolo colonne integrali
                 else
                 {
-                    if (((int)(v)) <= 31)
+                    if (v <= 31)
                     {
                         await Task.Run(() =>
                         {
@@ -870,7 +870,7 @@ namespace WheelingSystemsChecker
 			ConcurrentDictionary<long, int> cd64 = new ConcurrentDictionary<long, int>();;
 			try
 			{
-				if (((int)(v)) <= 31)
+				if (v <= 31)
 				{
 					await Task.Run(() =>
 					{
@@ -903,9 +903,9 @@ namespace WheelingSystemsChecker
 									po.CancellationToken.ThrowIfCancellationRequested();
 									foreach (int j in newSet)
 									{
-										if (BitUtilities.PrecomputedBitCount32((int)(j & item)) >= t)
+										if (BitUtilities.PrecomputedBitCount32(j & item) >= t)
 										{
-											if (j != (int)baseBlock)
+											if (j != baseBlock)
 											{
 												indipendentCoverage = true;
 												break;
@@ -937,9 +937,9 @@ namespace WheelingSystemsChecker
 									token.ThrowIfCancellationRequested();
 									foreach (int j in newSet)
 									{
-										if (BitUtilities.PrecomputedBitCount32((int)(j & item)) >= t)
+										if (BitUtilities.PrecomputedBitCount32(j & item) >= t)
 										{
-											if (j != (int)baseBlock)
+											if (j != baseBlock)
 											{
 												indipendentCoverage = true;
 												break;
@@ -1149,7 +1149,7 @@ namespace WheelingSystemsChecker
             toAnalyze = ColonneSistema.Count;
             colonneIntegrali = new CombinationGenerator(v, k);
 
-            if (((int)(v)) <= 31)
+            if (v <= 31)
             {
                 try
                 {
@@ -1303,7 +1303,7 @@ namespace WheelingSystemsChecker
                                     List<int> bloccatiRimasti = new List<int>();
                                     foreach (int b32 in bestNotCoveredBlocks)
                                     {
-                                        if ((int)BitUtilities.PrecomputedBitCount32((int)b32 & bestReplacingBlock) < t)
+                                        if (BitUtilities.PrecomputedBitCount32(b32 & bestReplacingBlock) < t)
                                         {
                                             bloccatiRimasti.Add(b32);
                                         }
@@ -1483,7 +1483,7 @@ namespace WheelingSystemsChecker
                                     List<long> bloccatiRimasti = new List<long>();
                                     foreach (long b64 in bestNotCoveredBlocks)
                                     {
-                                        if ((long)BitUtilities.PrecomputedBitCount64(b64 & bestReplacingBlock) < t)
+                                        if (BitUtilities.PrecomputedBitCount64(b64 & bestReplacingBlock) < t)
                                         {
                                             bloccatiRimasti.Add(b64);
                                         }
@@ -1594,7 +1594,7 @@ namespace WheelingSystemsChecker
                 if (chk.Checked)
                 {
                     int checkIndex = int.Parse(chk.Name.Split('_')[1]);
-                    result = (int)(BitUtilities.SetBit32(result, checkIndex + 1));
+                    result = BitUtilities.SetBit32(result, checkIndex + 1);
                 }
             }
             return result;
@@ -1635,7 +1635,7 @@ namespace WheelingSystemsChecker
 
             int fullBin = 0;
             for (int i = 0; i < k; i++)
-                fullBin = (int)BitUtilities.SetBit32(fullBin, i + 1);
+                fullBin = BitUtilities.SetBit32(fullBin, i + 1);
             bool fullSearch = (fullBin & pic) == fullBin;
 
             long[] allSystemBlocks = ColonneSistema.Select(f => f.Colonna).ToArray();
@@ -1652,7 +1652,7 @@ namespace WheelingSystemsChecker
             ConcurrentDictionary<int, int> cdBestCov32 = new ConcurrentDictionary<int, int>();
             ConcurrentDictionary<long, long> cdBestCov64 = new ConcurrentDictionary<long, long>();
             bool showWarning = false;
-            if (((int)(v)) <= 31)
+            if (v <= 31)
             {
                 try
                 {
@@ -1693,7 +1693,7 @@ namespace WheelingSystemsChecker
                                         foreach (long stemp in allSystemBlocks)
                                         {
                                             int sblock = (int)stemp;
-                                            if (BitUtilities.GetBit(pic, (BitUtilities.PrecomputedBitCount32((int)(block32 & sblock)) + 1)) == 0L)
+                                            if (BitUtilities.GetBit(pic, (BitUtilities.PrecomputedBitCount32(block32 & sblock) + 1)) == 0L)
                                             {
                                                 toAnalyze--;
                                                 okint = false;
@@ -1754,7 +1754,7 @@ namespace WheelingSystemsChecker
                                         foreach (var stemp in allSystemBlocks)
                                         {
                                             int sblock = (int)stemp;
-                                            if (BitUtilities.GetBit(pic, (BitUtilities.PrecomputedBitCount32((int)(block32 & sblock)) + 1)) == 0L)
+                                            if (BitUtilities.GetBit(pic, (BitUtilities.PrecomputedBitCount32(block32 & sblock) + 1)) == 0L)
                                             {
                                                 okint = false;
                                                 break;
@@ -1812,7 +1812,7 @@ namespace WheelingSystemsChecker
                                         foreach (long stemp in allSystemBlocks)
                                         {
                                             int sblock = (int)stemp;
-                                            if (BitUtilities.GetBit(pic, (BitUtilities.PrecomputedBitCount32((int)(block32 & sblock)) + 1)) == 0L)
+                                            if (BitUtilities.GetBit(pic, (BitUtilities.PrecomputedBitCount32(block32 & sblock) + 1)) == 0L)
                                             {
                                                 okint = false;
                                                 break;
@@ -1860,7 +1860,7 @@ namespace WheelingSystemsChecker
                                         foreach (var stemp in allSystemBlocks)
                                         {
                                             int sblock = (int)stemp;
-                                            if (BitUtilities.GetBit(pic, (BitUtilities.PrecomputedBitCount32((int)(block32 & sblock)) + 1)) == 0L)
+                                            if (BitUtilities.GetBit(pic, (BitUtilities.PrecomputedBitCount32(block32 & sblock) + 1)) == 0L)
                                             {
                                                 okint = false;
                                                 break;
@@ -2193,7 +2193,7 @@ namespace WheelingSystemsChecker
                 if (chk.Checked)
                 {
                     int checkIndex = int.Parse(chk.Name.Split('_')[1]);
-                    result = (int)(BitUtilities.SetBit32(result, checkIndex + 1));
+                    result = BitUtilities.SetBit32(result, checkIndex + 1);
                 }
             }
             return result;
@@ -2275,7 +2275,7 @@ namespace WheelingSystemsChecker
 							token.ThrowIfCancellationRequested();
 							if (item != item2)
 							{
-								int pic = (int)BitUtilities.PrecomputedBitCount64(item & item2);
+								int pic = BitUtilities.PrecomputedBitCount64(item & item2);
 								pics[pic]++;
 							}
 						}
@@ -2309,7 +2309,7 @@ namespace WheelingSystemsChecker
 							while (InPausa)
 								Thread.Sleep(500);
 							token.ThrowIfCancellationRequested();
-							ct += (int)BitUtilities.PrecomputedBitCount64(item2 & pic);
+							ct += BitUtilities.PrecomputedBitCount64(item2 & pic);
 						}
 						sb.AppendLine(y.ToString().PadLeft(2, '0') + " - " + ct.ToString());
 					}
@@ -2403,7 +2403,7 @@ namespace WheelingSystemsChecker
 							token.ThrowIfCancellationRequested();
 							if (s1 != s2)
 							{
-								int pic = (int)BitUtilities.PrecomputedBitCount64(s1 & s2);
+								int pic = BitUtilities.PrecomputedBitCount64(s1 & s2);
 								pics[pic]++;
 							}
 						}
@@ -2496,7 +2496,7 @@ namespace WheelingSystemsChecker
             #endregion
 
             #region elaborazione
-            if (((int)(v)) <= 31)
+            if (v <= 31)
             {
                 try
                 {
@@ -2890,9 +2890,9 @@ namespace WheelingSystemsChecker
 		// Calcola N Combinazioni Integrali V, K e M
 		private void CalcolaColonneIntegrali()
 		{
-			lblCombinazioniIntegraliK.Text = Convert.ToInt64(NumeroCombinazioni(Vktm.V, Vktm.K)).ToString("N0");
-			lblCombinazioniIntegraliM.Text = Convert.ToInt64(NumeroCombinazioni(Vktm.V, Vktm.M)).ToString("N0");
-			ColonneIntegraliM = Convert.ToInt64(NumeroCombinazioni(Vktm.V, Vktm.M));
+			lblCombinazioniIntegraliK.Text = NumeroCombinazioni(Vktm.V, Vktm.K).ToString("N0");
+			lblCombinazioniIntegraliM.Text = NumeroCombinazioni(Vktm.V, Vktm.M).ToString("N0");
+			ColonneIntegraliM = NumeroCombinazioni(Vktm.V, Vktm.M);
 		}
         private void CalcolaColonneCoperteDaSingolaColonna()
         {
@@ -3820,7 +3820,7 @@ namespace WheelingSystemsChecker
 				{
 					// Mask 
 					var mask = ccmm[j];
-					var marker = (int)(syndrome & mask);
+					var marker = syndrome & mask;
 					if (marker > 0 && marker != mask)
 						syndrome ^= mask;
 				}

@@ -19,7 +19,7 @@ namespace WheelingSystemsChecker
 		{
 			this.InitializeComponent();
 			// Alt+F4 on the menu item hides the window like the Close item does.
-			this.rmiClose.Shortcuts.Add(new RadShortcut(Keys.Alt, new Keys[1] { Keys.F4 }));
+			this.rmiClose.Shortcuts.Add(new RadShortcut(Keys.Alt, Keys.F4));
 		}
 
 		private void rmiClose_Click(object sender, EventArgs e)
