@@ -74,15 +74,14 @@ namespace WheelingSystemsChecker
         // Are there more combinations?
         public bool HasMore()
         {
-            // Equivalent to numLeft > 0.
-            return numLeft.CompareTo(0) == 1;
+            return numLeft > 0;
         }
 
         // Get the next combination
         public int[] GetNext()
         {
             // The first call returns the initial {0..r-1} unchanged.
-            if (numLeft.Equals(total))
+            if (numLeft == total)
             {
                 numLeft--;
                 return a;
@@ -110,7 +109,7 @@ namespace WheelingSystemsChecker
         public int GetNextBlock32()
         {
             int b = 0;
-            if (numLeft.Equals(total))
+            if (numLeft == total)
             {
                 numLeft--;
                 for (int i = 0; i < a.Length; i++)
@@ -143,7 +142,7 @@ namespace WheelingSystemsChecker
         public long GetNextBlock64()
         {
             long b = 0;
-            if (numLeft.Equals(total))
+            if (numLeft == total)
             {
                 numLeft--;
                 for (int i = 0; i < a.Length; i++)

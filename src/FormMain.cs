@@ -867,7 +867,7 @@ namespace WheelingSystemsChecker
 			prgBlocksToAnalyze.Report(toAnalyze);
 			List<ColonnaAnalisiInfo> lofAnalysisBlocks = new List<ColonnaAnalisiInfo>();
 			ConcurrentDictionary<int, int> cd32 = new ConcurrentDictionary<int, int>();
-			ConcurrentDictionary<long, int> cd64 = new ConcurrentDictionary<long, int>();;
+			ConcurrentDictionary<long, int> cd64 = new ConcurrentDictionary<long, int>();
 			try
 			{
 				if (v <= 31)
@@ -1052,15 +1052,13 @@ namespace WheelingSystemsChecker
 			{
 				if (cd32.Count > 0)
 				{
-					var item32 = cd32;
-                    foreach (var item in item32)
+                    foreach (var item in cd32)
 						lofAnalysisBlocks.Add(new ColonnaAnalisiInfo(item.Key, item.Value, string.Empty));
-					item32.Clear();
+					cd32.Clear();
 				}
 				else if (cd64.Count > 0)
 				{
-					var item64 = cd64;
-					foreach (var item in item64)
+					foreach (var item in cd64)
 						lofAnalysisBlocks.Add(new ColonnaAnalisiInfo(item.Key, item.Value, string.Empty));
 				}
 				lofAnalysisBlocks.Sort(ColonnaAnalisiInfo.CompareByCopre());
@@ -1325,7 +1323,7 @@ namespace WheelingSystemsChecker
                 }
                 finally
                 {
-                    if (!(cycle==true) && (coverageImprovementsInNotepad && sb.Length > 0))
+                    if (!cycle && coverageImprovementsInNotepad && sb.Length > 0)
                         OpenReportInNotepad(sb);
 					BindUncoveredBlocks(UncoveredBlocks32.Select(i => (long)i).Take(Global.MaxUncoveredBlocksToSee).ToList());
 				}
@@ -1366,9 +1364,8 @@ namespace WheelingSystemsChecker
                             long[] bestNotCoveredBlocks = new long[0];
                             bool stopSearch = false;
 
-                            foreach (long sblock in unlockedSystemBlocks)
+                            foreach (long newSblock in unlockedSystemBlocks)
                             {
-                                long newSblock = sblock;
                                 long[] newBcbb = new long[_blocksCoveredByBaseBlock64.Length];
                                 SwapArray64(_baseBlock64, _blocksCoveredByBaseBlock64, newSblock, newBcbb);
 
@@ -1505,7 +1502,7 @@ namespace WheelingSystemsChecker
                 }
                 finally
 				{
-					if (!(cycle==true) && (coverageImprovementsInNotepad && sb.Length > 0))
+					if (!cycle && coverageImprovementsInNotepad && sb.Length > 0)
 						OpenReportInNotepad(sb);
 					BindUncoveredBlocks(UncoveredBlocks64.Take(Global.MaxUncoveredBlocksToSee).ToList());
 				}
@@ -2249,7 +2246,7 @@ namespace WheelingSystemsChecker
 			sb.Append(' ', 3 * k);
 			for (int i = 0; i < k; i++)
 			{
-				sb.Append((i).ToString().PadLeft(6));
+				sb.Append(i.ToString().PadLeft(6));
 			}
 			sb.AppendLine();
 			sb.AppendLine();
@@ -2292,7 +2289,7 @@ namespace WheelingSystemsChecker
 							else
 								res += "".PadLeft(6);
 						}
-						sb.AppendLine((Helper.BlockInString(item, Global.ZeroPrefix)).PadRight(3 * k - 1) + " " + res + " - " + weight.ToString("N9"));
+						sb.AppendLine(Helper.BlockInString(item, Global.ZeroPrefix).PadRight(3 * k - 1) + " " + res + " - " + weight.ToString("N9"));
 						if (--toAnalyze % 100 == 0)
 							prgBlocksToAnalyze.Report(toAnalyze);
 					}
@@ -2555,9 +2552,8 @@ namespace WheelingSystemsChecker
 							var covered = 0;
 							List<long> cols = new List<long>();
 							long block64 = colonneIntegrali.GetNextBlock64();
-							foreach (long item in systemBlocks)
+							foreach (long sblock64 in systemBlocks)
 							{
-								long sblock64 = item;
 								while (InPausa)
 									Thread.Sleep(500);
 								token.ThrowIfCancellationRequested();
@@ -2851,9 +2847,9 @@ namespace WheelingSystemsChecker
 			BigInteger bigF = BigInteger.One;
 			try
 			{
-				if (((num) < 0) | ((num) > 301))
+				if (num < 0 || num > 301)
 				{
-					throw (new OverflowException());
+					throw new OverflowException();
 				}
 				else if (num == 0)
 				{
@@ -3102,7 +3098,7 @@ namespace WheelingSystemsChecker
 			if ((e.Column.FieldName == "ColGuid") && e.Value != null)
 				if (!string.IsNullOrEmpty(e.Value.ToString()))
 				{
-					ColonnaSistemaInfo sblock = ColonneSistema.Where(f => f.ColGuid == Guid.Parse((e.Value).ToString())).FirstOrDefault();
+					ColonnaSistemaInfo sblock = ColonneSistema.Where(f => f.ColGuid == Guid.Parse(e.Value.ToString())).FirstOrDefault();
 					grdColonneSistema.BeginUpdate();
 					if (sblock != null)
 					{
@@ -3116,7 +3112,7 @@ namespace WheelingSystemsChecker
 		{
 			try
 			{
-				ColonneSistema.Insert(0, new ColonnaSistemaInfo(Guid.NewGuid(), Helper.BlockFromString((e.Rows[0].Cells[0].Value).ToString()), false));
+				ColonneSistema.Insert(0, new ColonnaSistemaInfo(Guid.NewGuid(), Helper.BlockFromString(e.Rows[0].Cells[0].Value.ToString()), false));
 				e.Cancel = true;
 			}
 			catch (Exception)
@@ -3133,7 +3129,7 @@ namespace WheelingSystemsChecker
 				newValue.ErrorText = string.Empty;
 				try
 				{
-					long newBlock = Helper.BlockFromString((e.Value).ToString());
+					long newBlock = Helper.BlockFromString(e.Value.ToString());
 					if (Global.CheckInconsistentBlocks)
 					{
 						if (!Helper.IsBlockConsistentWithK(newBlock, Vktm.K))
@@ -3173,7 +3169,7 @@ namespace WheelingSystemsChecker
 				{
 					if (e.Row.Cells[0].Value != null)
 					{
-						long newBlock = Helper.BlockFromString((e.Row.Cells[0].Value).ToString());
+						long newBlock = Helper.BlockFromString(e.Row.Cells[0].Value.ToString());
 						if (Global.CheckInconsistentBlocks)
 						{
 							if (!Helper.IsBlockConsistentWithK(newBlock, Vktm.K))
@@ -3366,9 +3362,8 @@ namespace WheelingSystemsChecker
 		{
 			Clipboard.Clear();
 			StringBuilder sb = new StringBuilder();
-            foreach (var sr in grdColonneSistema.SelectedRows)
+            foreach (GridViewDataRowInfo row in grdColonneSistema.SelectedRows)
 			{
-                GridViewDataRowInfo row = ((GridViewDataRowInfo)(sr));
                 if (!string.IsNullOrEmpty(row.Cells["ColonnaSistema"].Value.ToString()))
 				{
 					sb.AppendLine(row.Cells["ColonnaSistema"].Value.ToString());
@@ -3572,7 +3567,7 @@ namespace WheelingSystemsChecker
         }
         private void BindSystemBlocksSorting()
         {
-            ddlSystemBlocksSorting.DataSource = (Enum.GetValues(typeof(TipoOrdinamentoEnum)).Cast<TipoOrdinamentoEnum>().Select(p => new { Key = (int)p, Value = p.ToString().Split('_')[1] })).ToList();
+            ddlSystemBlocksSorting.DataSource = Enum.GetValues(typeof(TipoOrdinamentoEnum)).Cast<TipoOrdinamentoEnum>().Select(p => new { Key = (int)p, Value = p.ToString().Split('_')[1] }).ToList();
         }
 		#endregion
 
@@ -3616,7 +3611,7 @@ namespace WheelingSystemsChecker
 				{
 					sw.Write(sb.ToString());
 				}
-				Process.Start(new System.Diagnostics.ProcessStartInfo { FileName = "notepad.exe", Arguments = report });
+				Process.Start(new ProcessStartInfo { FileName = "notepad.exe", Arguments = report });
 			}
 			catch (Exception ex)
 			{

@@ -57,7 +57,7 @@ namespace WheelingSystemsChecker
                 i++;
                 if ((block & 1) == 1)
                 {
-                    string s = i.ToString(); ;
+                    string s = i.ToString();
                     if (zeroPrefix)
                     {
                         s = "0" + s;
