@@ -131,7 +131,7 @@ namespace WheelingSystemsChecker
 			Global.ZeroPrefix = Properties.Settings.Default.ZeroPrefix;
             Global.CheckInconsistentBlocks = Properties.Settings.Default.CheckInconsistentBlocks;
             Global.UseParallel = Properties.Settings.Default.UseParallel;
-            Global.MaxAllowedNumber = 63;
+            Global.MaxAllowedNumber = MAX_ALLOWED_NUMBER;
             Global.AzioneMenuFile = AzioneMenuFileEnum.NonDefinita;
             Global.MaxUncoveredBlocksToSee = Properties.Settings.Default.MaxUncoveredBlocksToSee;
 
@@ -3759,7 +3759,7 @@ namespace WheelingSystemsChecker
 			if (((p & lmask) != 0) != ((p & rmask) != 0))
 				p ^= (lmask | rmask);
 		}
-		private static void Normalize(long[] col, int lim = 63)
+		private static void Normalize(long[] col, int lim = MAX_ALLOWED_NUMBER)
 		{
 			long rndmask = 1;
 			long normask = 1L << (lim - 1);
