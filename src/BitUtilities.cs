@@ -12,19 +12,19 @@ namespace WheelingSystemsChecker
         {
             lookUpTable = new int[65536];
 
-            int power_of_two = -1;
-            int count_when_last_power_of_two = -1;
+            int offset = -1;
+            int last_power_of_two = -1;
             for (int number = 1; number < 65536; number++)
             {
                 // Reaching a new power of two restarts the offset from zero.
-                if (power_of_two == count_when_last_power_of_two)
+                if (offset == last_power_of_two)
                 {
-                    power_of_two = 0;                    
-                    count_when_last_power_of_two = number;
+                    offset = 0;                    
+                    last_power_of_two = number;
                 }
 
-                lookUpTable[number] = lookUpTable[power_of_two] + 1;
-                power_of_two++;
+                lookUpTable[number] = lookUpTable[offset] + 1;
+                offset++;
             }
 
         }
@@ -57,29 +57,29 @@ namespace WheelingSystemsChecker
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.AggressiveInlining)]
-        public static long GetBit(long myByte, int myBit)
+        public static long GetBit(long value, int myBit)
         {
             // Bits are one-based: myBit 1 is the lowest bit.
-            return (myByte >> (myBit - 1)) & 1;
+            return (value >> (myBit - 1)) & 1;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.AggressiveInlining)]
-        public static long SetBit(long myByte, int myBit)
+        public static long SetBit(long value, int myBit)
         {
-            return myByte | (1L << (myBit - 1));
+            return value | (1L << (myBit - 1));
             
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.AggressiveInlining)]
-        public static int SetBit32(int myByte, int myBit)
+        public static int SetBit32(int value, int myBit)
         {
-            return myByte | (1 << (myBit - 1));
+            return value | (1 << (myBit - 1));
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.AggressiveInlining)]
-        public static int GetBit32(int myByte, int myBit)
+        public static int GetBit32(int value, int myBit)
         {
-            return (myByte >> (myBit - 1)) & 1;
+            return (value >> (myBit - 1)) & 1;
         }
     }//class
 }//namespace

@@ -87,7 +87,7 @@ namespace WheelingSystemsChecker
 			this.lblCombinazioniIntegraliK = new Telerik.WinControls.UI.RadLabel();
 			this.label3 = new Telerik.WinControls.UI.RadLabel();
 			this.lblCombinazioniIntegraliM = new Telerik.WinControls.UI.RadLabel();
-			this.lblCoveredByOnBlock = new Telerik.WinControls.UI.RadLabel();
+			this.lblCoveredByOneBlock = new Telerik.WinControls.UI.RadLabel();
 			this.lblOneCovers = new Telerik.WinControls.UI.RadLabel();
 			this.pnlSort = new Telerik.WinControls.UI.RadPanel();
 			this.btnSortAbc = new Telerik.WinControls.UI.RadButton();
@@ -178,7 +178,7 @@ namespace WheelingSystemsChecker
 			((System.ComponentModel.ISupportInitialize)(this.lblCombinazioniIntegraliK)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.label3)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.lblCombinazioniIntegraliM)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(this.lblCoveredByOnBlock)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.lblCoveredByOneBlock)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.lblOneCovers)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.pnlSort)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.btnSortAbc)).BeginInit();
@@ -492,7 +492,7 @@ namespace WheelingSystemsChecker
 			this.gbxImpostazioni.Controls.Add(this.lblCombinazioniIntegraliK);
 			this.gbxImpostazioni.Controls.Add(this.label3);
 			this.gbxImpostazioni.Controls.Add(this.lblCombinazioniIntegraliM);
-			this.gbxImpostazioni.Controls.Add(this.lblCoveredByOnBlock);
+			this.gbxImpostazioni.Controls.Add(this.lblCoveredByOneBlock);
 			this.gbxImpostazioni.Controls.Add(this.lblOneCovers);
 			this.gbxImpostazioni.Location = new System.Drawing.Point(12, 32);
 			this.gbxImpostazioni.Name = "gbxImpostazioni";
@@ -660,13 +660,13 @@ namespace WheelingSystemsChecker
 			this.lblCombinazioniIntegraliM.TabIndex = 13;
 			this.lblCombinazioniIntegraliM.Text = "0";
 			// 
-			// lblCoveredByOnBlock
+			// lblCoveredByOneBlock
 			// 
-			this.lblCoveredByOnBlock.Location = new System.Drawing.Point(10, 108);
-			this.lblCoveredByOnBlock.Name = "lblCoveredByOnBlock";
-			this.lblCoveredByOnBlock.Size = new System.Drawing.Size(104, 18);
-			this.lblCoveredByOnBlock.TabIndex = 14;
-			this.lblCoveredByOnBlock.Text = "One block covers";
+			this.lblCoveredByOneBlock.Location = new System.Drawing.Point(10, 108);
+			this.lblCoveredByOneBlock.Name = "lblCoveredByOneBlock";
+			this.lblCoveredByOneBlock.Size = new System.Drawing.Size(104, 18);
+			this.lblCoveredByOneBlock.TabIndex = 14;
+			this.lblCoveredByOneBlock.Text = "One block covers";
 			// 
 			// lblOneCovers
 			// 
@@ -1552,7 +1552,7 @@ namespace WheelingSystemsChecker
 			((System.ComponentModel.ISupportInitialize)(this.lblCombinazioniIntegraliK)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.label3)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.lblCombinazioniIntegraliM)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(this.lblCoveredByOnBlock)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.lblCoveredByOneBlock)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.lblOneCovers)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.pnlSort)).EndInit();
 			this.pnlSort.ResumeLayout(false);
@@ -1782,6 +1782,6 @@ namespace WheelingSystemsChecker
 		private Telerik.WinControls.UI.RadMenuItem rmiHelp;
 		private Telerik.WinControls.UI.RadMenuItem rmiAbout;
 		private Telerik.WinControls.UI.RadLabel lblOneCovers;
-		private Telerik.WinControls.UI.RadLabel lblCoveredByOnBlock;
+		private Telerik.WinControls.UI.RadLabel lblCoveredByOneBlock;
 	}
 }

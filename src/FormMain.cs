@@ -3125,8 +3125,8 @@ namespace WheelingSystemsChecker
 			var gvd = e.Column as GridViewDataColumn;
 			if (e.Row is GridViewDataRowInfo && gvd != null && gvd.FieldName == "InStringa")
 			 {
-				var newValue = e.Row as GridViewDataRowInfo;
-				newValue.ErrorText = string.Empty;
+				var row = e.Row as GridViewDataRowInfo;
+				row.ErrorText = string.Empty;
 				try
 				{
 					long newBlock = Helper.BlockFromString(e.Value.ToString());
@@ -3149,13 +3149,13 @@ namespace WheelingSystemsChecker
 				catch (InvalidCastException ex)
 				{
 					e.Cancel = true;
-					newValue.ErrorText = ex.Message;
+					row.ErrorText = ex.Message;
 					grdColonneSistema.CancelEdit();
 				}
 				catch (Exception ex)
 				{
 					e.Cancel = true;
-					newValue.ErrorText = ex.Message;
+					row.ErrorText = ex.Message;
 					grdColonneSistema.CancelEdit();
 				}
 			}
@@ -3772,7 +3772,7 @@ namespace WheelingSystemsChecker
 				// Otherwise, flush 0's on the left
 				else if ((~col[0] & normask) != 0)
 					normask >>= 1;
-				// Premuted block (1) swap
+				// Permuted block (1) swap
 				else
 				{
 					// Block level swap
@@ -3783,22 +3783,22 @@ namespace WheelingSystemsChecker
 		}
 		private static int[] GetSwapMasks32(int baseBlock, int block)
 		{
-			int indexb;
-			int indexa;
-			int interception = baseBlock & block;
-			indexb = baseBlock ^ interception;
-			indexa = block ^ interception;
-			int[] aMasks = new int[BitUtilities.PrecomputedBitCount32(indexb)];
+			int baseOnly;
+			int blockOnly;
+			int intersection = baseBlock & block;
+			baseOnly = baseBlock ^ intersection;
+			blockOnly = block ^ intersection;
+			int[] aMasks = new int[BitUtilities.PrecomputedBitCount32(baseOnly)];
 			int index = 0;
-			while (indexb != 0)
+			while (baseOnly != 0)
 			{
-				int x = indexb & (indexb - 1);
-				aMasks[index] |= indexb ^ x;
-				int y = indexa & (indexa - 1);
-				aMasks[index] |= indexa ^ y;
+				int x = baseOnly & (baseOnly - 1);
+				aMasks[index] |= baseOnly ^ x;
+				int y = blockOnly & (blockOnly - 1);
+				aMasks[index] |= blockOnly ^ y;
 
-				indexb = x;
-				indexa = y;
+				baseOnly = x;
+				blockOnly = y;
 
 				index++;
 			}
@@ -3806,15 +3806,15 @@ namespace WheelingSystemsChecker
 		}
 		private static void SwapArray32(int baseBlock, int[] baseBlocks, int newBlock, int[] newBlocks)
 		{
-			var ccmm = GetSwapMasks32(baseBlock, newBlock);
+			var swapMasks = GetSwapMasks32(baseBlock, newBlock);
 			for (int i = 0; i < baseBlocks.Length; i++)
 			{
 				var syndrome = baseBlocks[i];
 				int j;
-				for (j = 0; j < ccmm.Length; ++j)
+				for (j = 0; j < swapMasks.Length; ++j)
 				{
 					// Mask 
-					var mask = ccmm[j];
+					var mask = swapMasks[j];
 					var marker = syndrome & mask;
 					if (marker > 0 && marker != mask)
 						syndrome ^= mask;
@@ -3824,22 +3824,22 @@ namespace WheelingSystemsChecker
 		}
 		private static long[] GetSwapMasks64(long baseBlock, long block)
 		{
-			long indexb;
-			long indexa;
-			long interception = baseBlock & block;
-			indexb = baseBlock ^ interception;
-			indexa = block ^ interception;
-			long[] aMasks = new long[BitUtilities.PrecomputedBitCount64(indexb)];
+			long baseOnly;
+			long blockOnly;
+			long intersection = baseBlock & block;
+			baseOnly = baseBlock ^ intersection;
+			blockOnly = block ^ intersection;
+			long[] aMasks = new long[BitUtilities.PrecomputedBitCount64(baseOnly)];
 			int index = 0;
-			while (indexb != 0)
+			while (baseOnly != 0)
 			{
-				long x = indexb & (indexb - 1);
-				aMasks[index] |= indexb ^ x;
-				long y = indexa & (indexa - 1);
-				aMasks[index] |= indexa ^ y;
+				long x = baseOnly & (baseOnly - 1);
+				aMasks[index] |= baseOnly ^ x;
+				long y = blockOnly & (blockOnly - 1);
+				aMasks[index] |= blockOnly ^ y;
 
-				indexb = x;
-				indexa = y;
+				baseOnly = x;
+				blockOnly = y;
 
 				index++;
 			}
@@ -3847,15 +3847,15 @@ namespace WheelingSystemsChecker
 		}
 		private static void SwapArray64(long baseBlock, long[] baseBlocks, long newBlock, long[] newBlocks)
 		{
-			var ccmm = GetSwapMasks64(baseBlock, newBlock);
+			var swapMasks = GetSwapMasks64(baseBlock, newBlock);
 			for (int i = 0; i < baseBlocks.Length; i++)
 			{
 				long syndrome = baseBlocks[i];
 				int j;
-				for (j = 0; j < ccmm.Length; ++j)
+				for (j = 0; j < swapMasks.Length; ++j)
 				{
 					// Mask 
-					var mask = ccmm[j];
+					var mask = swapMasks[j];
 					var marker = syndrome & mask;
 					if (marker > 0 && marker != mask)
 						syndrome ^= mask;
