@@ -2621,7 +2621,6 @@ namespace WheelingSystemsChecker
                                 BinaryFormatter bf = new BinaryFormatter();
                                 bf.Binder = new SistemaBinder();
                                 sistemaCaricato = bf.Deserialize(inFile) as SistemaInfo;
-                                inFile.Close();
                             }
                             ColonneSistema = new BindingList<ColonnaSistemaInfo>(sistemaCaricato.ColonneSistema);
                             Vktm = sistemaCaricato.Vktm;
